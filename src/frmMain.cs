@@ -78,7 +78,8 @@ namespace QuizApplication
             ShowQuiz();
         }
 
-        // Shows the quiz's settings and a line per question, keeping the selected line where it can.
+        // Shows the quiz's settings and a line per question, keeping the selected line where it can;
+        // the question grid follows the selection even where the list raises no event for it.
         // A quiz being taken stops here, since its questions may have changed.
         private void ShowQuiz()
         {
@@ -93,6 +94,7 @@ namespace QuizApplication
                 lstQuestions.Items.Add( Question.QuestionReference + "  " + Question.Question );
             }
             lstQuestions.SelectedIndex = Math.Min( intSelected, lstQuestions.Items.Count - 1 );
+            lstQuestions_SelectedIndexChanged( lstQuestions, EventArgs.Empty );
         }
 
         //======================================================================

@@ -68,6 +68,23 @@ namespace QuizApplication.Tests
         }
 
         [Fact]
+        public void New_GivesDefaultsAndNoQuestions_AndEmptiesQuestionGrid()
+        {
+            using ( frmMain Form = new frmMain() )
+            {
+                Form.Show();
+                PropertyGrid pgSettings = Find<PropertyGrid>( Form, "pgSettings" );
+                SetInGrid( pgSettings, "QuizName", "Rivers" );
+                Find<Button>( Form, "btnAddQuestion" ).PerformClick();
+                Find<Button>( Form, "btnNew" ).PerformClick();
+
+                Assert.Equal( "This is the Quiz Title", ( (clsQuiz)pgSettings.SelectedObject ).QuizName );
+                Assert.Empty( Find<ListBox>( Form, "lstQuestions" ).Items );
+                Assert.Null( Find<PropertyGrid>( Form, "pgQuestion" ).SelectedObject );
+            }
+        }
+
+        [Fact]
         public void StartQuiz_WithNoQuestions_DoesNothing()
         {
             using ( frmMain Form = new frmMain() )
