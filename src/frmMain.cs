@@ -85,6 +85,7 @@ namespace QuizApplication
         {
             int intSelected = lstQuestions.SelectedIndex;
             pnlAnswers.Enabled = false;
+            // Mono's grid shows no new values when handed the same object again, so it is emptied first.
             pgSettings.SelectedObject = null;
             pgSettings.SelectedObject = clsCurrentQuiz;
             lstQuestions.Items.Clear();
