@@ -203,8 +203,8 @@ namespace QuizApplication
           xmlReader.ReadElementString("FileFormatVersion");
           strQuizName = xmlReader.ReadElementString("QuizName");
           strQuizType = xmlReader.ReadElementString("QuizType");
-          // Convert.ToInt32 throws FormatException on non-numeric text; only IOException is caught
-          // below.
+          // Convert.ToInt32 throws FormatException on non-numeric text; that, XmlException and an
+          // IOException from reading the file all reach the caller.
           intNumberOfQuestions1 = Convert.ToInt32(xmlReader.ReadElementString("NumberOfQuestions1"));
           intNumberOfQuestions2 = Convert.ToInt32(xmlReader.ReadElementString("NumberOfQuestions2"));
           blnRandom = Convert.ToBoolean(xmlReader.ReadElementString("Random"));
@@ -238,9 +238,6 @@ namespace QuizApplication
           }
           xmlReader.ReadEndElement();
           xmlReader.ReadEndElement();
-        }
-        catch (IOException)
-        {
         }
         finally
         {

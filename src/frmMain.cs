@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace QuizApplication
 {
@@ -42,7 +44,14 @@ namespace QuizApplication
             dlgOpen.Filter = "Quiz File|*.qzf";
             dlgOpen.Title = "Open a Quiz File";
             dlgOpen.ShowDialog();
-            clsCurrentQuiz.LoadQuiz( dlgOpen.FileName );
+            try
+            {
+                clsCurrentQuiz.LoadQuiz( dlgOpen.FileName );
+            }
+            catch ( Exception ex ) when ( ex is IOException || ex is XmlException || ex is FormatException )
+            {
+                MessageBox.Show( ex.Message, dlgOpen.Title );
+            }
             ShowQuiz();
         }
 

@@ -47,7 +47,7 @@ namespace QuizApplication.Tests
         }
 
         [Fact]
-        public void LoadQuiz_ElementOutOfOrder_ThrowsAndKeepsQuestions()
+        public void LoadQuiz_ElementOutOfOrderOrFileMissing_ThrowsAndKeepsQuestions()
         {
             clsQuiz Quiz = new clsQuiz();
             Quiz.Initialise();
@@ -55,6 +55,7 @@ namespace QuizApplication.Tests
 
             string strSwapped = strQuizFile.Replace( "<QuizType>Timed</QuizType>", "" ).Replace( "</NumberOfQuestions1>", "</NumberOfQuestions1><QuizType>Timed</QuizType>" );
             Assert.Throws<XmlException>( () => Quiz.LoadQuiz( WriteFile( strSwapped ) ) );
+            Assert.Throws<FileNotFoundException>( () => Quiz.LoadQuiz( Path.Combine( Path.GetTempPath(), Path.GetRandomFileName() ) ) );
             Assert.Equal( 1, Quiz.QuestionPackCount() );
         }
 
