@@ -280,10 +280,9 @@ namespace QuizApplication
         intNumberOfQuestions--;
         // Next's upper bound is exclusive, so + 1 lets a slot keep its own question.
         int intListPosition = rnd.Next(intNumberOfQuestions + 1);
-        clsQuestion g = new clsQuestion();
-        g = clsQuestionPack[intListPosition];
+        clsQuestion SwapQuestion = clsQuestionPack[intListPosition];
         clsQuestionPack[intListPosition] = clsQuestionPack[intNumberOfQuestions];
-        clsQuestionPack[intNumberOfQuestions] = g;
+        clsQuestionPack[intNumberOfQuestions] = SwapQuestion;
       }
     }
   }
