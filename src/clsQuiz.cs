@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml;
-using System.Xml.Schema;
 
 namespace QuizApplication
 {
@@ -187,7 +186,6 @@ namespace QuizApplication
     {
       if (strOpenFilename != "")
       {
-        XmlReaderSettings LoadSettings = new XmlReaderSettings();
         XmlTextReader xmlReader = new XmlTextReader(strOpenFilename);
         // A null resolver stops the reader from fetching external entities or DTDs named in the
         // file.
