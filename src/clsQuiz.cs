@@ -132,7 +132,7 @@ namespace QuizApplication
         XmlWriterSettings SaveSettings = new XmlWriterSettings();
 
         SaveSettings.Indent = true;
-        SaveSettings.IndentChars = ("\t");
+        SaveSettings.IndentChars = "\t";
         SaveSettings.NewLineOnAttributes = true;
 
         using (XmlWriter xmlWriter = XmlWriter.Create(dlgSave.FileName, SaveSettings))
