@@ -22,8 +22,7 @@ namespace QuizApplication
             // The path is built from the working directory, not the program folder, and the
             // constructor throws if the file is missing.
             String pathName = Path.Combine( Directory.GetCurrentDirectory(), "QuizData", "QuizCertificate.png" );
-            Image image =Image.FromFile( pathName);
-            BackgroundImage = image;
+            BackgroundImage = Image.FromFile( pathName );
         }
 
         //======================================================================
