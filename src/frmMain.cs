@@ -135,10 +135,10 @@ namespace QuizApplication
             clsQuestion Question = clsCurrentQuiz.GetQuestion( intQuestionNumber );
             Button[] btnAnswers = { btnAnswer1, btnAnswer2, btnAnswer3, btnAnswer4 };
             string[] strAnswers = { Question.AnswerCorrect, Question.AnswerWrong1, Question.AnswerWrong2, Question.AnswerWrong3 };
-            int intCorrectPlace = rndAnswerPlace.Next( 4 );
+            int intCorrectPlace = rndAnswerPlace.Next( btnAnswers.Length );
             strAnswers[0] = strAnswers[intCorrectPlace];
             strAnswers[intCorrectPlace] = Question.AnswerCorrect;
-            for ( int i = 0; i < 4; i++ )
+            for ( int i = 0; i < btnAnswers.Length; i++ )
             {
                 btnAnswers[i].Text = strAnswers[i];
             }
